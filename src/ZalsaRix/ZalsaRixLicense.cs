@@ -1,0 +1,7 @@
+namespace ZalsaRix
+{
+    public enum ZalsaRixLicense
+    {
+        FreeForEducational,
+    }
+}

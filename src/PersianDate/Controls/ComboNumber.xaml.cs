@@ -40,12 +40,10 @@ namespace PersianDate.Controls
             if (!reverse)
             {
                 start--;
-                end++;
             }
             else
             {
                 start++;
-                end--;
             }
 
             ComboBoxItem item;

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Media;
 
 namespace ZalsaRix.Windows
@@ -40,7 +41,7 @@ namespace ZalsaRix.Windows
             }
         }
 
-        private static void SetOptionalText(System.Windows.Controls.TextBlock textBlock, string text)
+        private static void SetOptionalText(TextBlock textBlock, string text)
         {
             textBlock.Text = text;
             textBlock.Visibility = string.IsNullOrEmpty(text) ? Visibility.Collapsed : Visibility.Visible;

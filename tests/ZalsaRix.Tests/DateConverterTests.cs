@@ -27,6 +27,7 @@ namespace ZalsaRix.Tests
 
             Assert.Equal("چهارشنبه، 01 فروردین، 1403", dateconverter.PersianPresent(date, "dddd، dd MMMM، yyyy"));
             Assert.Equal("1403/01/01 ,چهارشنبه", dateconverter.PersianPresent(date, "yyyy/MM/dd ,dddd"));
+            Assert.Equal("03/1/1", dateconverter.PersianPresent(date, "yy/M/d"));
         }
 
         [Fact]

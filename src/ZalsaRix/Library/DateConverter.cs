@@ -110,7 +110,7 @@ namespace ZalsaRix.Library
             sb.Replace("MM", pedt.Month.ToString("00", ci));
             sb.Replace("M", pedt.Month.ToString(ci));
             sb.Replace("yyyy", pedt.Year.ToString("0000", ci));
-            sb.Replace("yy", pedt.Year.ToString("00", ci));
+            sb.Replace("yy", (pedt.Year % 100).ToString("00", ci));
             // Runs last; 't' is not part of any other token, so earlier replacements cannot
             // produce it.
             sb.Replace("tt", pedt.Hour >= 12 ? "ب ظ" : "ق ظ");

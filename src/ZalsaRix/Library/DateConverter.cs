@@ -46,8 +46,7 @@ namespace ZalsaRix.Library
         {
             // PersianCalendar.ToDateTime throws ArgumentOutOfRangeException for a month or day
             // outside the Persian calendar.
-            DateTime result = calendarPersian.ToDateTime(datetime.Year, datetime.Month, datetime.Day, datetime.Hour, datetime.Minute, datetime.Second, 0); 
-            return result;
+            return calendarPersian.ToDateTime(datetime.Year, datetime.Month, datetime.Day, datetime.Hour, datetime.Minute, datetime.Second, 0);
         }
 
         public PersianDateTime GregorianToPersian(int year, int month, int day)
@@ -63,7 +62,7 @@ namespace ZalsaRix.Library
 
         public PersianDateTime GregorianToPersian(DateTime datetime)
         {
-            PersianDateTime result = new PersianDateTime()
+            return new PersianDateTime()
             {
                 Year = calendarPersian.GetYear(datetime),
                 Month = calendarPersian.GetMonth(datetime),
@@ -73,7 +72,6 @@ namespace ZalsaRix.Library
                 Second = calendarPersian.GetSecond(datetime),
                 DayOfWeek = GetPersianDayOfWeek(calendarPersian.GetDayOfWeek(datetime)),
             };
-            return result;
         }
 
         public string PersianPresent(PersianDateTime datetime)

@@ -441,7 +441,7 @@ namespace PersianDate
         {
             // The month number comes from the item's Tag rather than its index; a missing
             // selection makes this throw, which DisplayPersian catches.
-            return dateconverter.PersianToGregorian(Convert.ToInt32(this.persianYear.Number), Convert.ToInt32((this.persianMonth.SelectedItem as ComboBoxItem).Tag), Convert.ToInt32(this.persianDay.Number));
+            return dateconverter.PersianToGregorian(this.persianYear.Number, Convert.ToInt32((this.persianMonth.SelectedItem as ComboBoxItem).Tag), this.persianDay.Number);
         }
 
         /// <summary>
@@ -609,7 +609,7 @@ namespace PersianDate
         {
             // The month number comes from the item's Tag; a missing selection makes this throw,
             // which DisplayGregorian catches.
-            return dateconverter.GregorianToPersian(Convert.ToInt32(this.gregorianYear.Number), Convert.ToInt32((this.gregorianMonth.SelectedItem as ComboBoxItem).Tag), Convert.ToInt32(this.gregorianDay.Number));
+            return dateconverter.GregorianToPersian(this.gregorianYear.Number, Convert.ToInt32((this.gregorianMonth.SelectedItem as ComboBoxItem).Tag), this.gregorianDay.Number);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace PersianDate.Controls
         public void SetNumberList(short start, short end)
         {
             comboboxNumber.Items.Clear();
-            bool reverse = start < end ? false : true;
+            bool reverse = start >= end;
 
             if (!reverse)
             {

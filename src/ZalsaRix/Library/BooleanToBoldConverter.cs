@@ -17,7 +17,7 @@ namespace ZalsaRix.Library
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // Any weight other than Normal maps back to true.
-            return ((FontWeight)value == FontWeights.Normal) ? false : true;
+            return (FontWeight)value != FontWeights.Normal;
         }
     }
 }
